@@ -53,6 +53,10 @@ namespace Melratia.wdapi_dotnet
 		}
 	}
 
+	public struct WD_DMA_PAGE
+	{
+	}
+
 	public struct WD_DMA
 	{
 		public uint hDma;
@@ -86,6 +90,10 @@ namespace Melratia.wdapi_dotnet
 		}
 	}
 
+	public struct WD_ITEMS
+	{
+	}
+
 	public struct WD_CARD
 	{
 		public uint dwItems;
@@ -99,6 +107,22 @@ namespace Melratia.wdapi_dotnet
 			item.Initialize();
 			Item = item;
 		}
+	}
+
+	public struct WD_PCI_ID
+	{
+	}
+
+	public struct WD_PCI_SLOT
+	{
+	}
+
+	public struct WD_PCMCIA_ID
+	{
+	}
+
+	public struct WD_PCMCIA_SLOT
+	{
 	}
 
 	public struct WD_PCI_SCAN_CARDS
@@ -180,6 +204,18 @@ namespace Melratia.wdapi_dotnet
 		[StructLayout(LayoutKind.Explicit, Pack = 8)]
 		public struct U
 		{
+			public struct PCI
+			{
+			}
+
+			public struct PCMCIA
+			{
+			}
+
+			public struct USB
+			{
+			}
+
 			[FieldOffset(0)]
 			public PCI Pci;
 
@@ -220,6 +256,12 @@ namespace Melratia.wdapi_dotnet
 			dwLevel = 0u;
 			dwSection = 0u;
 		}
+	}
+
+	public struct windrvr_decl_nonmanaged
+	{
+		[DllImport("wdapi")]
+		public unsafe static extern sbyte* WD_DriverName(string sName);
 	}
 
 	public struct windrvr_decl
