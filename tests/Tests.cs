@@ -6,6 +6,13 @@ namespace Melratia.wdapi_dotnet.tests
 	public class Tests
 	{
 		[Fact]
+		public void DriverNameIsTheLastOneGiven()
+		{
+			Assert.Equal("windrvr6", windrvr_decl.WD_DriverName("windrvr6"));
+			Assert.Equal("my_kmod", windrvr_decl.WD_DriverName("my_kmod"));
+		}
+
+		[Fact]
 		public void VersionLicenceAndDebugTextAreSized()
 		{
 			Assert.Equal(128, new WD_VERSION().cVer.Length);
