@@ -84,9 +84,8 @@ namespace Melratia.wdapi_dotnet
 			dwOptions = 0u;
 			dwPages = 0u;
 			hCard = 0u;
-			WD_DMA_PAGE[] page = new WD_DMA_PAGE[256];
-			page.Initialize();
-			Page = page;
+			Page = new WD_DMA_PAGE[256];
+			Page.Initialize();
 		}
 	}
 
@@ -103,9 +102,8 @@ namespace Melratia.wdapi_dotnet
 		public WD_CARD()
 		{
 			dwItems = 0u;
-			WD_ITEMS[] item = new WD_ITEMS[20];
-			item.Initialize();
-			Item = item;
+			Item = new WD_ITEMS[20];
+			Item.Initialize();
 		}
 	}
 
