@@ -66,9 +66,9 @@ namespace Melratia.wdapi_dotnet
 		public WDC_PCI_SCAN_RESULT()
 		{
 			dwNumDevices = 0u;
-			deviceId = new WD_PCI_ID[100];
+			deviceId = new WD_PCI_ID[windrvr_consts.WD_PCI_CARDS];
 			deviceId.Initialize();
-			deviceSlot = new WD_PCI_SLOT[100];
+			deviceSlot = new WD_PCI_SLOT[windrvr_consts.WD_PCI_CARDS];
 			deviceSlot.Initialize();
 		}
 	}

@@ -49,7 +49,7 @@ namespace Melratia.wdapi_dotnet
 		{
 			dwLicense = 0u;
 			dwLicense2 = 0u;
-			cLicense = new sbyte[128];
+			cLicense = new sbyte[windrvr_consts.WD_LICENSE_LENGTH];
 		}
 	}
 
@@ -84,7 +84,7 @@ namespace Melratia.wdapi_dotnet
 			dwOptions = 0u;
 			dwPages = 0u;
 			hCard = 0u;
-			Page = new WD_DMA_PAGE[256];
+			Page = new WD_DMA_PAGE[windrvr_consts.WD_DMA_PAGES];
 			Page.Initialize();
 		}
 	}
@@ -102,7 +102,7 @@ namespace Melratia.wdapi_dotnet
 		public WD_CARD()
 		{
 			dwItems = 0u;
-			Item = new WD_ITEMS[20];
+			Item = new WD_ITEMS[windrvr_consts.WD_CARD_ITEMS];
 			Item.Initialize();
 		}
 	}
@@ -139,9 +139,9 @@ namespace Melratia.wdapi_dotnet
 		{
 			searchId = default(WD_PCI_ID);
 			dwCards = 0u;
-			cardId = new WD_PCI_ID[100];
+			cardId = new WD_PCI_ID[windrvr_consts.WD_PCI_CARDS];
 			cardId.Initialize();
-			cardSlot = new WD_PCI_SLOT[100];
+			cardSlot = new WD_PCI_SLOT[windrvr_consts.WD_PCI_CARDS];
 			cardSlot.Initialize();
 			dwOptions = 0u;
 		}
