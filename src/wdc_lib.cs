@@ -34,25 +34,25 @@ namespace Melratia.wdapi_dotnet
 
 		public static uint WDC_DRV_OPEN_ALL = 3u;
 
-		public static uint WDC_DRV_OPEN_KP = 0u;
+		public static uint WDC_DRV_OPEN_KP = WDC_DRV_OPEN_BASIC;
 
 		public static uint WDC_DRV_OPEN_DEFAULT = WDC_DRV_OPEN_ALL;
 
-		public static uint WDC_DBG_DEFAULT = 33u;
+		public static uint WDC_DBG_DEFAULT = WDC_DBG_OUT_DBM | WDC_DBG_LEVEL_TRACE;
 
-		public static uint WDC_DBG_DBM_ERR = 17u;
+		public static uint WDC_DBG_DBM_ERR = WDC_DBG_OUT_DBM | WDC_DBG_LEVEL_ERR;
 
-		public static uint WDC_DBG_DBM_TRACE = 33u;
+		public static uint WDC_DBG_DBM_TRACE = WDC_DBG_OUT_DBM | WDC_DBG_LEVEL_TRACE;
 
-		public static uint WDC_DBG_FILE_ERR = 18u;
+		public static uint WDC_DBG_FILE_ERR = WDC_DBG_OUT_FILE | WDC_DBG_LEVEL_ERR;
 
-		public static uint WDC_DBG_FILE_TRACE = 34u;
+		public static uint WDC_DBG_FILE_TRACE = WDC_DBG_OUT_FILE | WDC_DBG_LEVEL_TRACE;
 
-		public static uint WDC_DBG_DBM_FILE_ERR = 19u;
+		public static uint WDC_DBG_DBM_FILE_ERR = WDC_DBG_OUT_DBM | WDC_DBG_OUT_FILE | WDC_DBG_LEVEL_ERR;
 
-		public static uint WDC_DBG_DBM_FILE_TRACE = 35u;
+		public static uint WDC_DBG_DBM_FILE_TRACE = WDC_DBG_OUT_DBM | WDC_DBG_OUT_FILE | WDC_DBG_LEVEL_TRACE;
 
-		public static uint WDC_DBG_FULL = 35u;
+		public static uint WDC_DBG_FULL = WDC_DBG_OUT_DBM | WDC_DBG_OUT_FILE | WDC_DBG_LEVEL_TRACE;
 	}
 
 	public class WDC_PCI_SCAN_RESULT
