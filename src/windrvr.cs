@@ -266,7 +266,7 @@ namespace Melratia.wdapi_dotnet
 	{
 		public unsafe static string WD_DriverName(string sName)
 		{
-			return Marshal.PtrToStringAnsi(new IntPtr((void*)windrvr_decl_nonmanaged.WD_DriverName(sName)));
+			return Marshal.PtrToStringAnsi(new IntPtr(windrvr_decl_nonmanaged.WD_DriverName(sName)));
 		}
 	}
 }
